@@ -2,6 +2,7 @@ using UnityEngine;
 
 namespace Raldator.ColorControl
 {
+    [CreateAssetMenu]
     public class ColorAsset : ScriptableObject
     {
         /// <summary>

@@ -62,6 +62,10 @@ namespace UnityEngine
     {
     }
 
+    public class CreateAssetMenuAttribute : Attribute
+    {
+    }
+
     public class AddComponentMenuAttribute : Attribute
     {
         public AddComponentMenuAttribute(string menuName)
